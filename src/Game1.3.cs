@@ -8,13 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Android.Content;
-using Android.Content.Res;
-using Android.Net;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Ouya.Console.Api;
 
 namespace SuperKillerHornet
@@ -844,7 +837,7 @@ namespace SuperKillerHornet
 
             GraphicsDevice.SamplerStates[0] = SamplerState.PointClamp;
             RivalBatch.Begin();
-            RivalBatch.Draw(renderTarget, ScreenSize, Color.White);
+            RivalBatch.Draw(renderTarget, GraphicsDevice.PresentationParameters.Bounds, Color.White);
             RivalBatch.End();
 
             base.Draw(gameTime);

@@ -1,17 +1,6 @@
-using Android.App;
-using Android.Content.PM;
-using Android.Content.Res;
-using Android.Graphics;
-using Android.Hardware;
-using Android.Media;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 using Ouya.Console.Api;
@@ -19,7 +8,6 @@ using System;
 using Color = Microsoft.Xna.Framework.Color;
 using Rectangle = Microsoft.Xna.Framework.Rectangle;
 using Random = System.Random;
-using Matrix = Android.Graphics.Matrix;
 
 namespace SuperKillerHornet
 {

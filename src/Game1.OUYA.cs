@@ -7,116 +7,11 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Ouya.Console.Api;
-using Ouya.UI;
-using Android.OS;
-using Android.Util;
-using Android.Views;
-using Android.Runtime;
 
 namespace SuperKillerHornet
 {
     public partial class Game1
     {
-        #region Field Declarations
-
-        private Task<IList<Product>> TaskRequestProducts;
-        private Task<bool> TaskRequestPurchase;
-        private Task<String> TaskRequestGamer;
-        private Task<IList<Receipt>> TaskRequestReceipts;
-
-        #endregion
-
-        private static string m_debugText = string.Empty;
-
-        
-        public int ChainBonus = 0, OldChain, Chain;
-
-        public Texture2D LevelEndLogo;
-
-
-        public bool TrialSwitch = false, BehindBool, Survival = false, ClassicTrack = false;
-        public int BladeCombo;
-        public bool ComboBounce;
-        public float ComboScale = 1;
-        public int Combo = 0;
-        public int LivesBonus = 0;
-        public int IncorrectPen = 0;
-        public int LevelScore;
-        public int LevelEndTick = 0;
-        
-
-        public Texture2D block;
-
-        public bool EndOfLevel = false;
-
-        Road Roadinst;
-        Rival Rivalinst;
-        PowerUp PowerUpInst;
-        Text Textinst;
-        Menu Menuinst;
-        Audio AudioInst;
-        Oncoming Oncominginst;
-
-        public bool GameOver = false; 
-        public int GameMode = 0;
-
-        SoundEffect Warning;
-        /// <summary>
-        /// Starts above the 130 threshold so the first WarningSound call plays straight away.
-        /// </summary>
-        public int WarningTick = 200;
-        public int BossTick = 0;
-
-        
-
-        SaveGame SaveGameInst = new SaveGame();
-
-        private FocusManager m_focusManager;
-     
-
-        private string m_uniquePurchaseId = null;
-
-
-        public int StartingBombs, StartingLive;
-
-        #region Display/GUI Positioning Fields
-        public Color EOLcolor = new Color(0, 0, 0);
-       
-        public Color LevelEndLogoColor = new Color(0, 0, 0, 0);
-        public Vector2 InstructPos = new Vector2(300, 700);
-        Vector2 BehindYouVec = new Vector2(1200, 400);
-        /// <summary>
-        /// Drives the exit sequence. It is separate from LevelEndTick, which times the score tally.
-        /// </summary>
-        public int EndOfLeveTick = 0;
-        public int OnSlaughtTimer =0;
-        public int OnSlaughtTimerTick = 0;
-        Vector2 AngryMum = new Vector2(1280, 200);
-        public Color ComboColor = new Color(0, 0, 0, 0);
-        public Color ComboColor2 = new Color(255, 255, 255, 255);
-        public Color ComboColor3 = new Color(0, 0, 0, 0);
-        public Vector2 ComboVec = new Vector2(1280, 200);
-        #endregion
-        #region LevelUps
-        public int CurrentLevel = 1;
-        /// <summary>
-        /// Start size for the end-of-level block; the same value is restored whenever EndOfLevel is
-        /// false.
-        /// </summary>
-        Rectangle LevelEndBlockRec =  new Rectangle(240,240,160,0);
-        #region CrossPlatform LevelUp
-        /// <summary>
-        /// There are 99 pop-up slots: 0-79 for score numbers and 80-84 for power-up labels. All
-        /// five arrays are indexed together.
-        /// </summary>
-        public float[] TextUpScale = new float[99];
-        public Color[] TextUpColor = new Color[99];
-        public bool[] ShowTextUp = new bool[99];
-        public int[] TextUpInt = new int[99];
-        public Vector2[] TextUpPos = new Vector2[99];
-        public int AnswerTick = 1;
-        #endregion
-        #endregion
         #region Methods
         private void LevelUpControls()
         {

@@ -1,13 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
-using Android.OS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Ouya.Console.Api;
-using Android.Runtime;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;

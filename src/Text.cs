@@ -420,10 +420,10 @@ namespace SuperKillerHornet
 			CorrecRec.Y+=1;
 			TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			if(GameMode==1){ //Normal
-			TextBatch.DrawString(Font1,Chain+" Chain!!!",CorrecRec,new Color(150,150,255,((byte)MathHelper.Clamp(AlphaCorrect,0,255))));
+			TextBatch.DrawString(Font1,Chain+" Chain!!!",CorrecRec,new Color(150,150,255,((int)MathHelper.Clamp(AlphaCorrect,0,255))));
 			}
 			else{
-			TextBatch.DrawString(Font1,"+35 Secs",CorrecRec,new Color(150,150,255,((byte)MathHelper.Clamp(AlphaCorrect,0,255))));			
+			TextBatch.DrawString(Font1,"+35 Secs",CorrecRec,new Color(150,150,255,((int)MathHelper.Clamp(AlphaCorrect,0,255))));			
 			}
 			TextBatch.End();
 		}
@@ -433,10 +433,10 @@ namespace SuperKillerHornet
 			CorrecRec.Y+=1;
 			TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			if(GameMode==1){ //Normal
-			TextBatch.DrawString(Font1,"Wrong!!!",CorrecRec,new Color(255,150,150,((byte)MathHelper.Clamp(AlphaWrong,0,255))));
+			TextBatch.DrawString(Font1,"Wrong!!!",CorrecRec,new Color(255,150,150,((int)MathHelper.Clamp(AlphaWrong,0,255))));
 			}
 			else{
-			TextBatch.DrawString(Font1,"-5 Secs",CorrecRec,new Color(255,150,150,((byte)MathHelper.Clamp(AlphaWrong,0,255))));			
+			TextBatch.DrawString(Font1,"-5 Secs",CorrecRec,new Color(255,150,150,((int)MathHelper.Clamp(AlphaWrong,0,255))));			
 			}
 			TextBatch.End();
 		}
