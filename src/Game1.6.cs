@@ -176,13 +176,13 @@ namespace SuperKillerHornet
                     Rivalinst.EnemyHit[60] = true;
                 }
                 i1 = 0;
-                // This loop writes EnemyHit up to index 104 (99 + 5).
+                // This loop writes EnemyHit up to index 103 (99 + 4).
                 do
                 {
                     if (Rivalinst.HornetRec[i1].Y > 0)
                     {
                         Rivalinst.HornetRec[i1].Y = 1000;
-                        Rivalinst.EnemyHit[i1 + 5] = true;
+                        Rivalinst.EnemyHit[i1 + 4] = true;
                     }
                     i1++;
                 } while (i1 <= 99);
@@ -252,7 +252,7 @@ namespace SuperKillerHornet
                     if (Rivalinst.HornetRec[i1].Y > 0)
                     {
                         Rivalinst.HornetRec[i1].Y = 1000;
-                        Rivalinst.EnemyHit[i1 + 5] = true;
+                        Rivalinst.EnemyHit[i1 + 4] = true;
                     }
                     i1++;
                 } while (i1 <= 99);
@@ -450,7 +450,7 @@ namespace SuperKillerHornet
 
          }
 
-         PreviousKeyState = CurrentKeyState;
+         PreviousKeyState = CurrKeyboard;
         }
 
         

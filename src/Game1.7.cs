@@ -475,7 +475,7 @@ public partial class Game1 : Game
         while (num <= Oncominginst.ShotCount);
         // Overwritten further down by the sub-menu check.
         Oncominginst.BombCount = StartingBombs;
-        Menuinst.Menusplit = false;
+        Menuinst.MenuSplit = false;
         PowerUpInst.CollectedNumber = 0;
         ShowSaving = true;
         Textinst.NewHighScore = false;

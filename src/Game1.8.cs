@@ -66,8 +66,8 @@ namespace SuperKillerHornet
                 ShowTrop = true;
             }
             // Trophies 5 and 6 are not stored in the save. They come from any of the ten high
-            // scores, five normal and five Tempus, reaching 1,000,000 or 750,000.
-            if (( SaveGameInst.highScore >= 1000000 ||SaveGameInst.highScore2 >= 1000000 ||SaveGameInst.highScore3 >= 1000000 ||SaveGameInst.highScore4 >= 1000000 ||SaveGameInst.highScore5 >= 1000000 ||SaveGameInst.TempushighScore >= 1000000 ||SaveGameInst.TempushighScore2 >= 1000000 ||SaveGameInst.TempushighScore3 >= 1000000 ||SaveGameInst.TempushighScore4 >= 1000000 ||SaveGameInst.TempushighScore5 >= 1000000))
+            // scores, five normal and five Tempus, reaching 750,000 or 1,000,000.
+            if (( SaveGameInst.highScore >= 750000 ||SaveGameInst.highScore2 >= 750000 ||SaveGameInst.highScore3 >= 750000 ||SaveGameInst.highScore4 >= 750000 ||SaveGameInst.highScore5 >= 750000 ||SaveGameInst.TempushighScore >= 750000 ||SaveGameInst.TempushighScore2 >= 750000 ||SaveGameInst.TempushighScore3 >= 750000 ||SaveGameInst.TempushighScore4 >= 750000 ||SaveGameInst.TempushighScore5 >= 750000))
                 Menuinst.Tcolor5 = Color.Yellow;
 
             if(Trophy6Unlocked )
@@ -75,7 +75,7 @@ namespace SuperKillerHornet
                 Menuinst.Tcolor6 = Color.Yellow;
                 ShowTrop2 = true;
             }
-            if ((SaveGameInst.highScore >= 750000 || SaveGameInst.highScore2 >= 750000 || SaveGameInst.highScore3 >= 750000 || SaveGameInst.highScore4 >= 750000 || SaveGameInst.highScore5 >= 750000 || SaveGameInst.TempushighScore >= 750000 || SaveGameInst.TempushighScore2 >= 750000 || SaveGameInst.TempushighScore3 >= 750000 || SaveGameInst.TempushighScore4 >= 750000 || SaveGameInst.TempushighScore5 >= 750000))
+            if ((SaveGameInst.highScore >= 1000000 || SaveGameInst.highScore2 >= 1000000 || SaveGameInst.highScore3 >= 1000000 || SaveGameInst.highScore4 >= 1000000 || SaveGameInst.highScore5 >= 1000000 || SaveGameInst.TempushighScore >= 1000000 || SaveGameInst.TempushighScore2 >= 1000000 || SaveGameInst.TempushighScore3 >= 1000000 || SaveGameInst.TempushighScore4 >= 1000000 || SaveGameInst.TempushighScore5 >= 1000000))
                 Menuinst.Tcolor6 = Color.Yellow;
 
             

@@ -611,6 +611,7 @@ namespace SuperKillerHornet
 					Rivalinst.BirdMode = 6;
 					Rivalinst.possbirdspeed = 3;
 					Rivalinst.BirdAmount = 15;
+					Rivalinst.SnakeReset();
 					Rivalinst.HornetOn = true;
 					Rivalinst.HornetMode = 3;
 					Rivalinst.HornetAmount = 20;
@@ -714,7 +715,7 @@ namespace SuperKillerHornet
 				{
 					Rivalinst.NinjaOn = true;
 				}
-				if (Rivalinst.TheTime > 13000f && Rivalinst.TheTime < 14400f)
+				if (Rivalinst.TheTime > 13000f && Rivalinst.TheTime < 13010f)
 				{
 					Rivalinst.BirdOn = true;
 					Rivalinst.SnakeReset();
@@ -747,7 +748,7 @@ namespace SuperKillerHornet
 					Rivalinst.Boss3On = true;
 				}
 
-				if (Rivalinst.TheTime == 15410f && ClassicTrack)
+				if (Rivalinst.TheTime == 15412f && ClassicTrack)
 				{
 					AudioInst.PlayTime = 12;
 					AudioInst.Music();

@@ -381,7 +381,7 @@ namespace SuperKillerHornet
 
                     }
                     // Pays the medal bonus on the single frame TheTime equals 9500: 5000 for code
-                    // 2 and 3000 for code 3.
+                    // 2, 3000 for code 3 and 1000 for code 4.
                     if (Rivalinst.TheTime == 9500 && GameOver == false)
                     {
                         if (PowerUpInst.LifeUPOnTick == 2)
@@ -392,7 +392,7 @@ namespace SuperKillerHornet
                         {
                             Textinst.IntScore += 3000;
                         }
-                        if (PowerUpInst.LifeUPOnTick == 5)
+                        if (PowerUpInst.LifeUPOnTick == 4)
                         {
                             Textinst.IntScore += 1000;
                         }
@@ -549,9 +549,9 @@ namespace SuperKillerHornet
                     }
                     if (LevelEndTick > 180)
                     {
-                        // Example: LevelScore 8000, 2 lives and a penalty of 300 give 8000 + 2000
-                        // - 300 = 9700.
-                        spritebatch.DrawString(Menuinst.Font3, "Total " + (LevelScore + LivesBonus - IncorrectPen), new Vector2(141, 305), Color.SkyBlue);
+                        // Example: LevelScore 8000, a chain bonus of 2000 and a penalty of 300
+                        // give 8000 + 2000 - 300 = 9700.
+                        spritebatch.DrawString(Menuinst.Font3, "Total " + (LevelScore + ChainBonus - IncorrectPen), new Vector2(141, 305), Color.SkyBlue);
                     }
                     #endregion
                     #region setstuffagain
@@ -561,7 +561,7 @@ namespace SuperKillerHornet
                     if (LevelEndTick > 400)
                     {
                         EOLcolor = new Color(0, 0, 0);
-                        Textinst.IntScore += LivesBonus;
+                        Textinst.IntScore += ChainBonus;
                         Textinst.IntScore -= IncorrectPen;
                         
 

@@ -239,6 +239,11 @@ namespace SuperKillerHornet
 			{
 				FontPos.X=100;
 				FontPos.Y=200;
+				TextBatch.DrawString(Font2, FirstIntroTxt,FontPos,TextColor);
+				FontPos.Y=230;
+				TextBatch.DrawString(Font2, SecondIntroTxt,FontPos,TextColor);
+				FontPos.Y=260;
+				TextBatch.DrawString(Font2, ThirdIntroTxt,FontPos,TextColor);
 				// Holds the start for about 251 calls before StartGame is set.
 				if(CountinTick>250)
 				{

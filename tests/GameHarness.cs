@@ -20,20 +20,27 @@ namespace SuperKillerHornet.Tests
     internal sealed class GameHarness : IDisposable
     {
         public readonly Game1 Game;
-        public readonly string SaveDir;
+        /// <summary>Where the saves go: IsolatedStorage fixes its root once a process, so one folder serves every game.</summary>
+        public static readonly string SaveDir = Directory.CreateTempSubdirectory("skh").FullName;
         private static readonly MethodInfo SetKeysMethod = typeof(Keyboard).GetMethod("SetKeys", BindingFlags.Static | BindingFlags.NonPublic);
 
-        /// <param name="saveDir">an earlier game's store, to start again on its saves</param>
-        /// <param name="facade">the store the game talks to; Activity1's own unless a test records a purchase</param>
-        public GameHarness(string saveDir = null, OuyaFacade facade = null)
+        static GameHarness()
         {
-            SaveDir = saveDir ?? Directory.CreateTempSubdirectory("skh").FullName;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", SaveDir);
+        }
+
+        /// <param name="keepSaves">start again on the saves an earlier game left</param>
+        /// <param name="facade">the store the game talks to; Activity1's own unless a test records a purchase</param>
+        public GameHarness(bool keepSaves = false, OuyaFacade facade = null)
+        {
+            if (!keepSaves && Directory.Exists(Path.Combine(SaveDir, "IsolatedStorage")))
+            {
+                Directory.Delete(Path.Combine(SaveDir, "IsolatedStorage"), true);
+            }
             Activity1.PurchaseFacade = facade ?? OuyaFacade.Instance;
             Game = new Game1();
             Game.IsFixedTimeStep = false;
-            Keys();
-            Game.RunOneFrame();
+            Frames(50);
         }
 
         /// <summary>Holds these keys down (none releases all).</summary>
@@ -116,6 +123,58 @@ namespace SuperKillerHornet.Tests
             Until(() => Menu.MenuTick == -1, 900);
             Press(Microsoft.Xna.Framework.Input.Keys.Enter);
             Assert.Equal(0, Menu.MenuTick);
+        }
+
+        /// <summary>Skips the logo clock to its end, then goes through the title to the main row.</summary>
+        public void ToMainRow()
+        {
+            Menu.Introtick = 799;
+            ToTitle();
+            Press(Microsoft.Xna.Framework.Input.Keys.Enter);
+            Assert.Equal(1, Menu.MenuTick);
+            Until(() => Menu.BackColor.B < 152);
+        }
+
+        /// <summary>Steps right to the option on the main row and picks it.</summary>
+        public void Choose(int option)
+        {
+            for (int i = 1; i < option; i++)
+            {
+                Press(Microsoft.Xna.Framework.Input.Keys.Right);
+            }
+            Press(Microsoft.Xna.Framework.Input.Keys.Enter);
+        }
+
+        /// <summary>Through the setup screen's three steps (ship, mode row, music) to the count-in.</summary>
+        public void StartRun(int option = 1, int subMode = 1)
+        {
+            ToMainRow();
+            Choose(option);
+            Assert.Equal(2, Menu.MenuTick);
+            Frames(70);
+            Press(Microsoft.Xna.Framework.Input.Keys.Enter);
+            Menu.MultiSubMenuTick = subMode;
+            Frames(70);
+            Press(Microsoft.Xna.Framework.Input.Keys.Enter);
+            Frames(15);
+            Press(Microsoft.Xna.Framework.Input.Keys.Enter);
+            Assert.False(Game.MenuOn);
+        }
+
+        /// <summary>A run started and past its count-in.</summary>
+        public void Play(int option = 1, int subMode = 1)
+        {
+            StartRun(option, subMode);
+            Until(() => Text.StartGame, 400);
+            Frames(10);
+        }
+
+        /// <summary>A store holding the full game's purchase, recorded by the test itself.</summary>
+        public static OuyaFacade PaidStore()
+        {
+            var store = new OuyaFacade();
+            store.RecordPurchase("SKHR_FullGame");
+            return store;
         }
 
         public void Dispose()
