@@ -1,0 +1,208 @@
+using System.Reflection;
+using System.Threading.Tasks;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Xunit;
+
+namespace SuperKillerHornet.Tests
+{
+    /// <summary>Play past the controls: answers, hits, game over, levels, bosses and the tally.</summary>
+    public class RunTests
+    {
+        private static void Touch(GameHarness h)
+        {
+            var ship = h.Oncoming.Oncomingrec;
+            h.PowerUp.PowerUpX = ship.X - 20;
+            h.PowerUp.PowerUpY = ship.Y - 20;
+            h.Frames(3);
+        }
+
+        [Fact]
+        public void RightAnswerRaisesTheMultiplierAndWrongShowsWrong()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Rival.TheTime = 400;
+                h.Text.IntMuliply = 2;
+                Touch(h);
+                Assert.Equal(2, GameHarness.Get(h.Game, "AnswerTick"));
+                Touch(h);
+                Assert.True(h.Text.BooAnswer);
+                int score = h.Text.IntScore;
+                Touch(h);
+                Assert.Equal(3, h.Text.IntMuliply);
+                Assert.True(h.Game.IsCorrect);
+                h.Frames(3);
+                Assert.True(h.Text.IntScore >= score + 2000);
+                h.Until(() => !h.Game.IsCorrect, 60);
+                Assert.Equal(1, h.Game.Chain);
+                h.PowerUp.Decoy1 = h.Oncoming.Oncomingrec;
+                h.Frames(1);
+                Assert.True(h.Game.IsWrong);
+                Assert.Equal(2, h.Text.IntMuliply);
+                h.Frames(2);
+                Assert.True(h.LitPixels(new Rectangle(0, 0, 640, 480)) > 0);
+                h.Until(() => !h.Game.IsWrong, 60);
+                Assert.Equal(0, h.Game.Chain);
+                Assert.Equal(1000, h.Game.IncorrectPen);
+            }
+        }
+
+        [Fact]
+        public void HitCostsALifeAndTheLastLifeEndsTheRun()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play(subMode: 2);
+                int lives = h.Text.IntLives;
+                h.Game.CollisionDetect = true;
+                h.Until(() => h.Text.IntLives == lives - 1, 200);
+                h.Text.IntLives = -1;
+                h.Frames(1);
+                Assert.True(h.Game.GameOver);
+            }
+        }
+
+        [Fact]
+        public void GameOverKeepsTheHighScorePerSubModeAndEnterRestarts()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play(subMode: 2);
+                h.Text.IntScore = 9000;
+                h.Text.IntLives = -1;
+                h.Until(() => h.Text.TextTick >= 160, 400);
+                Assert.True(h.Text.NewHighScore);
+                Assert.True(h.LitPixels(new Rectangle(200, 190, 440, 100)) > 200);
+                h.Press(Keys.Enter);
+                Assert.False(h.Game.GameOver);
+                Assert.Equal(9000, h.Saves.highScore2);
+                Assert.Equal(5000, h.Saves.highScore);
+                var saved = new SaveGame();
+                saved.Load2();
+                Assert.Equal(9000, saved.highScore2);
+            }
+        }
+
+        [Fact]
+        public void LevelThreeLaysOutItsSnakesAndStartsTheBossMusic()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Game.CurrentLevel = 3;
+                h.Rival.TheTime = 296;
+                h.Frames(2);
+                Assert.Equal(6, h.Rival.BirdMode);
+                Assert.Equal(80, h.Rival.BirdRec[0].Y);
+                Assert.Equal(h.Rival.BirdRec[0].X - 20, h.Rival.BirdRec[1].X);
+                h.Rival.TheTime = 12996;
+                h.Frames(6);
+                var laid = h.Rival.BirdRec[3];
+                h.Frames(20);
+                Assert.Equal(9, h.Rival.BirdMode);
+                Assert.NotEqual(laid, h.Rival.BirdRec[3]);
+                h.Game.ClassicTrack = true;
+                h.Menu.SongTick = 5;
+                h.Rival.TheTime = 15404;
+                h.Frames(3);
+                Assert.Same(((Audio)GameHarness.Get(h.Game, "AudioInst")).bossbattle, MediaPlayer.Queue.ActiveSong);
+            }
+        }
+
+        [Fact]
+        public void EveryLevelsScriptRunsItsWaves()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                for (int level = 1; level <= 7; level++)
+                {
+                    h.Game.CurrentLevel = level;
+                    h.Rival.TheTime = 1496;
+                    h.Frames(30);
+                    Assert.Equal(level, h.Rival.Level);
+                    Assert.True(h.Rival.TheTime > 1496);
+                }
+            }
+        }
+
+        [Fact]
+        public void LevelOneBossAppearsTakesDamageAndItsDeathEndsTheLevel()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Rival.TheTime = 12396;
+                h.Frames(2);
+                Assert.True(h.Rival.Boss1On);
+                h.Until(() => h.Rival.BossColor.A > 250 && h.Rival.BossRec.Y > 0, 600);
+                float health = h.Rival.BossHealth;
+                h.Oncoming.Position = h.Rival.BossRec.Center.X;
+                h.Frames(30, Keys.X);
+                Assert.True(h.Rival.BossHealth < health);
+                h.Rival.BossHealth = 1;
+                h.Until(() => h.Game.EndOfLevel, 200);
+            }
+        }
+
+        [Fact]
+        public void LevelEndTallyPaysTheChainBonusAndMovesOn()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Game.OldChain = 5;
+                h.Game.EndOfLevel = true;
+                h.Game.EndOfLeveTick = 0;
+                h.Until(() => h.Game.LevelEndTick > 200, 900);
+                int score = h.Text.IntScore;
+                Assert.Equal(5000, h.Game.ChainBonus);
+                h.Until(() => h.Game.CurrentLevel == 2, 400);
+                Assert.Equal(score + 5000, h.Text.IntScore);
+            }
+        }
+
+        [Fact]
+        public void MedalsPayByCodeAndFloatingTextFades()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Game.ShowTextUp[80] = true;
+                h.Frames(1);
+                Assert.True(h.Game.TextUpScale[80] > 1);
+                h.Frames(60);
+                Assert.False(h.Game.ShowTextUp[80]);
+                h.Game.CurrentLevel = 2;
+                h.Game.OnSlaughtTimer = 0;
+                h.Game.BladeCombo = 100;
+                h.Rival.TheTime = 9488;
+                h.Frames(2);
+                Assert.Equal(4, h.PowerUp.LifeUPOnTick);
+                int score = h.Text.IntScore;
+                h.Until(() => h.Rival.TheTime > 9500, 10);
+                Assert.True(h.Text.IntScore >= score + 1000);
+            }
+        }
+
+        [Fact]
+        public void FinalLevelCreditsEndInGameOver()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Game.CurrentLevel = 7;
+                h.Rival.TheTime = 196;
+                h.Frames(20);
+                Assert.False(h.Oncoming.WeaponsActive);
+                Assert.True(h.Game.CreditColor1.A > 0);
+                h.Game.CreditVec6 = new Vector2(65, 660);
+                h.Game.CreditColor1 = new Color(3, 3, 3, 3);
+                h.Until(() => h.Game.GameOver, 60);
+            }
+        }
+    }
+}
