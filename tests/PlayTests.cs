@@ -42,7 +42,7 @@ namespace SuperKillerHornet.Tests
         }
 
         [Fact]
-        public void BombClearsTheScreenAndMarksEachHornetsOwnSlot()
+        public void BombClearsTheScreenMarksEachHornetsOwnSlotAndAutoBombTakesAHit()
         {
             using (var h = new GameHarness())
             {
@@ -55,6 +55,13 @@ namespace SuperKillerHornet.Tests
                 Assert.Equal(bombs - 1, h.Oncoming.BombCount);
                 Assert.Equal(1000, h.Rival.HornetRec[0].Y);
                 Assert.True(h.Rival.EnemyHit[4]);
+                h.Until(() => !h.Oncoming.BombShows, 300);
+                h.Frames(60);
+                int lives = h.Text.IntLives;
+                h.Game.CollisionDetect = true;
+                h.Frames(2);
+                Assert.Equal(bombs - 2, h.Oncoming.BombCount);
+                Assert.Equal(lives, h.Text.IntLives);
             }
         }
 
