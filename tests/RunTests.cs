@@ -57,6 +57,12 @@ namespace SuperKillerHornet.Tests
                 int lives = h.Text.IntLives;
                 h.Game.CollisionDetect = true;
                 h.Until(() => h.Text.IntLives == lives - 1, 200);
+                h.Game.CurrentLevel = 3;
+                h.Game.OnSlaughtTimer = 0;
+                h.Rival.TheTime = 9996;
+                h.Frames(4);
+                Assert.Equal(lives, h.Text.IntLives);
+                Assert.True(h.PowerUp.LifeUpOn);
                 h.Text.IntLives = -1;
                 h.Frames(1);
                 Assert.True(h.Game.GameOver);
@@ -111,18 +117,25 @@ namespace SuperKillerHornet.Tests
         }
 
         [Fact]
-        public void EveryLevelsScriptRunsItsWaves()
+        public void EachLevelsScriptSendsItsOwnWave()
         {
             using (var h = new GameHarness())
             {
                 h.Play();
-                for (int level = 1; level <= 7; level++)
+                var waves = new (int Level, float Time, int FinalTick, string Flag)[]
                 {
-                    h.Game.CurrentLevel = level;
-                    h.Rival.TheTime = 1496;
-                    h.Frames(30);
-                    Assert.Equal(level, h.Rival.Level);
-                    Assert.True(h.Rival.TheTime > 1496);
+                    (1, 3496, 0, "HornetOn"), (2, 2496, 0, "NinjaOn"), (3, 1496, 0, "BirdOn"),
+                    (4, 3496, 0, "Geisha1On"), (5, 1000, 2200, "HornetOn"), (6, 696, 0, "Boss1On"),
+                };
+                foreach (var wave in waves)
+                {
+                    h.Game.CurrentLevel = wave.Level;
+                    h.Rival.TheTime = wave.Time;
+                    h.Game.FinalLevelTick = wave.FinalTick;
+                    GameHarness.Set(h.Rival, wave.Flag, false);
+                    h.Frames(3);
+                    Assert.Equal(wave.Level, h.Rival.Level);
+                    Assert.True((bool)GameHarness.Get(h.Rival, wave.Flag), "level " + wave.Level + " " + wave.Flag);
                 }
             }
         }
@@ -143,6 +156,25 @@ namespace SuperKillerHornet.Tests
                 Assert.True(h.Rival.BossHealth < health);
                 h.Rival.BossHealth = 1;
                 h.Until(() => h.Game.EndOfLevel, 200);
+            }
+        }
+
+        [Fact]
+        public void LevelTwoBossTakesMathsDamageOnARightAnswer()
+        {
+            using (var h = new GameHarness())
+            {
+                h.Play();
+                h.Game.CurrentLevel = 2;
+                h.Rival.TheTime = 14046;
+                h.Frames(3);
+                Assert.True(h.Rival.Boss1On);
+                h.Rival.BossRec.Y = 250;
+                h.Frames(1);
+                Assert.Equal(8000f, h.Rival.BossHealth);
+                h.Game.IsCorrect = true;
+                h.Frames(1);
+                Assert.Equal(8000f - 16, h.Rival.BossHealth);
             }
         }
 
