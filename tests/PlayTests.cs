@@ -14,7 +14,10 @@ namespace SuperKillerHornet.Tests
                 h.StartRun();
                 h.Frames(2);
                 Assert.False(h.Text.StartGame);
-                Assert.True(h.LitPixels(new Rectangle(100, 200, 540, 90)) > 300);
+                foreach (int line in new[] { 200, 230, 260 })
+                {
+                    Assert.True(h.LitPixels(new Rectangle(100, line, 540, 28)) > 100, "intro line at " + line);
+                }
                 h.Until(() => h.Text.StartGame, 300);
                 float time = h.Rival.TheTime;
                 h.Frames(2);

@@ -70,7 +70,7 @@ namespace SuperKillerHornet.Tests
         }
 
         [Fact]
-        public void GameOverKeepsTheHighScorePerSubModeAndEnterRestarts()
+        public void GameOverKeepsTheHighScorePerSubModeEnterRestartsAndEscapeShowsTheScores()
         {
             using (var h = new GameHarness())
             {
@@ -87,6 +87,13 @@ namespace SuperKillerHornet.Tests
                 var saved = new SaveGame();
                 saved.Load2();
                 Assert.Equal(9000, saved.highScore2);
+                h.Text.IntLives = -1;
+                h.Until(() => h.Text.TextTick >= 160, 400);
+                h.Press(Keys.Escape);
+                h.Frames(5);
+                Assert.True(h.Game.MenuOn);
+                Assert.Equal(4, h.Menu.MenuTick);
+                Assert.True(h.LitPixels(new Rectangle(0, 100, 640, 300)) > 500);
             }
         }
 
