@@ -102,12 +102,18 @@ namespace SuperKillerHornet.Tests
         {
             var data = new Color[640 * 480];
             Game.renderTarget.GetData(data);
+            return LitPixels(data, 640, area);
+        }
+
+        /// <summary>Lit pixels in the area of a picture the given width wide.</summary>
+        public static int LitPixels(Color[] data, int width, Rectangle area)
+        {
             int lit = 0;
             for (int y = area.Top; y < area.Bottom; y++)
             {
                 for (int x = area.Left; x < area.Right; x++)
                 {
-                    Color c = data[y * 640 + x];
+                    Color c = data[y * width + x];
                     if (c.R + c.G + c.B > 150)
                     {
                         lit++;
@@ -115,6 +121,15 @@ namespace SuperKillerHornet.Tests
                 }
             }
             return lit;
+        }
+
+        /// <summary>Puts the pickup on the ship, for the frames the touch takes.</summary>
+        public void Touch()
+        {
+            var ship = Oncoming.Oncomingrec;
+            PowerUp.PowerUpX = ship.X - 20;
+            PowerUp.PowerUpY = ship.Y - 20;
+            Frames(3);
         }
 
         /// <summary>From launch through the intro to the title: the logo clock, then Enter skips the fly-by.</summary>

@@ -143,12 +143,7 @@ namespace SuperKillerHornet.Tests
                 h.Until(() => h.Menu.MenuTick == 4, 700);
                 h.Frames(30);
                 h.Game.GraphicsDevice.GetBackBufferData(screen);
-                int lit = 0;
-                for (int i = 0; i < screen.Length; i++)
-                {
-                    if (screen[i].R + screen[i].G + screen[i].B > 150) lit++;
-                }
-                Assert.True(lit > 500);
+                Assert.True(GameHarness.LitPixels(screen, bounds.Width, bounds) > 500);
                 h.Press(Keys.F);
                 Assert.False(h.Game.FullScreenToggle);
             }

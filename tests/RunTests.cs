@@ -8,14 +8,6 @@ namespace SuperKillerHornet.Tests
     /// <summary>Play past the controls: answers, hits, game over, levels, bosses and the tally.</summary>
     public class RunTests
     {
-        private static void Touch(GameHarness h)
-        {
-            var ship = h.Oncoming.Oncomingrec;
-            h.PowerUp.PowerUpX = ship.X - 20;
-            h.PowerUp.PowerUpY = ship.Y - 20;
-            h.Frames(3);
-        }
-
         [Fact]
         public void RightAnswerRaisesTheMultiplierAndWrongShowsWrong()
         {
@@ -24,12 +16,12 @@ namespace SuperKillerHornet.Tests
                 h.Play();
                 h.Rival.TheTime = 400;
                 h.Text.IntMuliply = 2;
-                Touch(h);
+                h.Touch();
                 Assert.Equal(2, GameHarness.Get(h.Game, "AnswerTick"));
-                Touch(h);
+                h.Touch();
                 Assert.True(h.Text.BooAnswer);
                 int score = h.Text.IntScore;
-                Touch(h);
+                h.Touch();
                 Assert.Equal(3, h.Text.IntMuliply);
                 Assert.True(h.Game.IsCorrect);
                 h.Frames(3);

@@ -127,9 +127,7 @@ namespace SuperKillerHornet.Tests
                 h.Frames(1);
                 Assert.Equal(timer - 5, h.Text.IntTimer);
                 GameHarness.Set(h.Game, "AnswerTick", 3);
-                h.PowerUp.PowerUpX = h.Oncoming.Oncomingrec.X - 20;
-                h.PowerUp.PowerUpY = h.Oncoming.Oncomingrec.Y - 20;
-                h.Frames(3);
+                h.Touch();
                 Assert.InRange(h.Text.IntTimer, timer + 29, timer + 30);
                 h.Text.IntTimer = 0;
                 h.Frames(1);
