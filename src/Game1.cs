@@ -28,7 +28,6 @@ namespace SuperKillerHornet
         private Task<IList<Receipt>> TaskRequestReceipts;
         private string m_uniquePurchaseId = string.Empty;
 
-        public Rectangle ScreenSize = new Rectangle(0, 0, 1920, 1080);
         public float MenuSensStart = 0.2f;
 
         public RenderTarget2D renderTarget;
