@@ -43,10 +43,10 @@ namespace SuperKillerHornet
                 PlayTime = 15;
             }
 
-            // Value 5 plays the same track as value 7.
+            // Value 5 is the music box's Classic OST row.
             if (PlayTime == 5)
             {
-                MediaPlayer.Play(Dylan1);
+                MediaPlayer.Play(Trial);
                 PlayTime = 15;
             }
 

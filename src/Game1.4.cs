@@ -238,7 +238,7 @@ namespace SuperKillerHornet
                             Rivalinst.Ninja1Pattern[i].Y = 1000;
 
                             Rivalinst.Boss1Pattern[i].X = 1000;
-                            Rivalinst.Boss1Pattern[i].X = 1000;
+                            Rivalinst.Boss1Pattern[i].Y = 1000;
 
                             Rivalinst.Pattern2Rec[i].X = 1000;
                             Rivalinst.Pattern2Rec[i].Y = 1000;

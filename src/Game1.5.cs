@@ -177,7 +177,8 @@ namespace SuperKillerHornet
                         GamePadState CurrentState3 = GamePad.GetState(controllingPlayer);
                         GamePadButtons Buttons3 = CurrentState3.Buttons;
 
-                        if (Buttons3.B == ButtonState.Pressed)
+                        // The block above has already closed the prompt on this press.
+                        if (Buttons3.B == ButtonState.Pressed && ShowExit == true)
                         {
                             if (previousGamePadState.Buttons.B == ButtonState.Released)
                             {
@@ -1189,15 +1190,15 @@ namespace SuperKillerHornet
                     }
 
                     // SubMenuTick 2 picks the lives mode from MultiSubMenuTick 1..3, which decides
-                    // lives and bombs at start. Stick Y below the negative threshold counts as Up,
-                    // the same as the d-pad.
+                    // lives and bombs at start. Stick Y above the threshold counts as Up (pushed up
+                    // is positive), the same as the d-pad.
                     if (Menuinst.SubMenuTick == 2)
                     {
                         GamePadState CurrentState = GamePad.GetState(controllingPlayer);
                         GamePadDPad DPads = CurrentState.DPad;
 
                         //d-pad up or thumbstick
-                        if ((DPads.Up == ButtonState.Pressed && previousGamePadState.DPad.Up == ButtonState.Released) || (CurrentState.ThumbSticks.Left.Y < -MenuSensStart && previousGamePadState.ThumbSticks.Left.Y > -MenuSensStart))
+                        if ((DPads.Up == ButtonState.Pressed && previousGamePadState.DPad.Up == ButtonState.Released) || (CurrentState.ThumbSticks.Left.Y > MenuSensStart && previousGamePadState.ThumbSticks.Left.Y < MenuSensStart))
                         {
                             Menuinst.MultiSubMenuTick -= 1;
                             MenuMove.Play();
@@ -1207,7 +1208,7 @@ namespace SuperKillerHornet
                         GamePadDPad DPads2 = CurrentState2.DPad;
 
                         //d-pad down or thumbstick
-                        if ((DPads2.Down == ButtonState.Pressed && previousGamePadState.DPad.Down == ButtonState.Released) || (CurrentState2.ThumbSticks.Left.Y > MenuSensStart && previousGamePadState.ThumbSticks.Left.Y < MenuSensStart))
+                        if ((DPads2.Down == ButtonState.Pressed && previousGamePadState.DPad.Down == ButtonState.Released) || (CurrentState2.ThumbSticks.Left.Y < -MenuSensStart && previousGamePadState.ThumbSticks.Left.Y > -MenuSensStart))
                         {
                             Menuinst.MultiSubMenuTick += 1;
                             MenuMove.Play();
@@ -1274,7 +1275,7 @@ namespace SuperKillerHornet
                         GamePadDPad DPads6 = CurrentState6.DPad;
 
                         //thumbstick or d-pad - up
-                        if ((currentGamePadState.ThumbSticks.Left.Y <= -MenuSensStart && previousGamePadState.ThumbSticks.Left.Y > -MenuSensStart) || (DPads6.Up == ButtonState.Pressed && previousGamePadState.DPad.Up == ButtonState.Released))
+                        if ((currentGamePadState.ThumbSticks.Left.Y >= MenuSensStart && previousGamePadState.ThumbSticks.Left.Y < MenuSensStart) || (DPads6.Up == ButtonState.Pressed && previousGamePadState.DPad.Up == ButtonState.Released))
                         {
                             if (Menuinst.SongTick > 1)
                             {
@@ -1288,7 +1289,7 @@ namespace SuperKillerHornet
                         GamePadDPad DPads7 = CurrentState7.DPad;
 
                         //thumbstick or d-pad - down
-                        if ((currentGamePadState.ThumbSticks.Left.Y >= MenuSensStart && previousGamePadState.ThumbSticks.Left.Y < MenuSensStart) || (DPads7.Down == ButtonState.Pressed && previousGamePadState.DPad.Down == ButtonState.Released))
+                        if ((currentGamePadState.ThumbSticks.Left.Y <= -MenuSensStart && previousGamePadState.ThumbSticks.Left.Y > -MenuSensStart) || (DPads7.Down == ButtonState.Pressed && previousGamePadState.DPad.Down == ButtonState.Released))
                         {
                             if (Menuinst.SongTick < 5)
                             {

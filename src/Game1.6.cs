@@ -287,7 +287,7 @@ namespace SuperKillerHornet
          
         // On the keyboard, Down is ignored while Up is also held, so Up wins. The vertical range
         // is Position2 50 to 400, checked before the step in the same way.
-        if ((currentGamePadState.ThumbSticks.Left.Y > 0.2f) || (GamePad.GetState(controllingPlayer).DPad.Down == ButtonState.Pressed) || (CurrKeyboard.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Down) && CurrKeyboard.IsKeyUp(Microsoft.Xna.Framework.Input.Keys.Up)))
+        if ((currentGamePadState.ThumbSticks.Left.Y < -0.2f) || (GamePad.GetState(controllingPlayer).DPad.Down == ButtonState.Pressed) || (CurrKeyboard.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Down) && CurrKeyboard.IsKeyUp(Microsoft.Xna.Framework.Input.Keys.Up)))
         {
             if ((Oncominginst.Position2 < 400) && (!CollisionDetect) && (!GameOver))
             {
@@ -295,7 +295,7 @@ namespace SuperKillerHornet
                 Oncominginst.PlayerRec.Y += MoveSpeed;
             }
         }
-        else if ((currentGamePadState.ThumbSticks.Left.Y < -0.2f) || (GamePad.GetState(controllingPlayer).DPad.Up == ButtonState.Pressed) || (CurrKeyboard.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Up)))
+        else if ((currentGamePadState.ThumbSticks.Left.Y > 0.2f) || (GamePad.GetState(controllingPlayer).DPad.Up == ButtonState.Pressed) || (CurrKeyboard.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Up)))
             if ((!CollisionDetect) && (!GameOver))
                 if (Oncominginst.Position2 > 50)
                 {

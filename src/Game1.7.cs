@@ -76,7 +76,7 @@ public partial class Game1 : Game
         // coltick was reset to 0 above, so this pass covers entries 0 to 97.
         do
         {
-            if (Oncominginst.Oncomingrec.Intersects(Rivalinst.Rivalrec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Rivalrec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Pattern2Rec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Pattern2Rec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Pattern3Rec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Pattern3Rec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Ninja1Pattern[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Ninja1Pattern[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.BigGuy1Pattern[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Boss1Pattern[coltick]))
+            if (Oncominginst.Oncomingrec.Intersects(Rivalinst.Rivalrec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Rivalrec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Pattern2Rec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Pattern2Rec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Pattern3Rec[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Pattern3Rec[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Ninja1Pattern[coltick]) || Oncominginst.Oncomingrec2.Intersects(Rivalinst.Ninja1Pattern[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.BigGuy1Pattern[coltick]) || Oncominginst.Oncomingrec.Intersects(Rivalinst.Boss1Pattern[coltick]))
             {
                 CollisionDetect = true;
             }

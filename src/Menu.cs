@@ -620,10 +620,10 @@ namespace SuperKillerHornet
 				OptionColor4.B = 0;
 				OptionColor4.R = 0;
 
-				OptionColor5.A = OptionColor5.A;
-				OptionColor5.G = OptionColor5.G;
-				OptionColor5.B = OptionColor5.B;
-				OptionColor5.R = OptionColor5.R;
+				OptionColor5.A = 0;
+				OptionColor5.G = 0;
+				OptionColor5.B = 0;
+				OptionColor5.R = 0;
 				// This also runs on MenuTick 4, where DrawEnemies adds one more. From 601 to 1200
 				// the counter then moves 2 a frame, so the high-score screen lasts about 300
 				// frames before returning to the title.
@@ -693,7 +693,8 @@ namespace SuperKillerHornet
 					FadeColor.R = (byte)(FadeColor.R + 1);
 				}
 
-				if (OptionColor1.A < 255)
+				// Steps of 10 from 0 stop at 250: one more would wrap the byte past 255 to 4.
+				if (OptionColor1.A <= 245)
 				{
 					OptionColor1.A = (byte)(OptionColor1.A + 10);
 					OptionColor1.G = (byte)(OptionColor1.G + 10);

@@ -207,8 +207,10 @@ namespace SuperKillerHornet
 				BlastSource.X += 25;
 				SlowAnim =0;
 			}
-			
-			SlowAnim++;
+			else
+			{
+				SlowAnim++;
+			}
 			
 			if(BlastSource.X >= 100)
 			{
@@ -671,7 +673,6 @@ namespace SuperKillerHornet
 					shootrec3[tick].Y = PlayerRec.Y -100;
 					shootrec3[tick].Width = MainshotWidth;
 					shootrec3[tick].Height = MainShotHeight;
-					tick++;//add another shot if not firing
 					}
 				
 		// A fired slot returns to its barrel after 18 frames.

@@ -621,16 +621,22 @@ namespace SuperKillerHornet
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             spritebatch.DrawString(LetterFont, Letter, PowerUpVectorLetterShadow, new Color(0, 0, 0, 100));
-            // All shadow strings are drawn every call, whatever the stage. Positions that were
-            // never set stay at the off-screen default of (1000,1000).
-            spritebatch.DrawString(LetterFont, string.Concat(RecolNumber1), RecolVecShadow, new Color(0, 0, 0, 100));
-            spritebatch.DrawString(LetterFont, string.Concat(RecolNumber2), RecolVecShadow, new Color(0, 0, 0, 100));
-            spritebatch.DrawString(LetterFont, string.Concat(RecolStore1, "-", RecolStore2), RecolVecShadow,
-                new Color(0, 0, 0, 100));
-            spritebatch.DrawString(LetterFont, string.Concat(RecolStore1, "-", RecolDecoy2), RecolDecoyVec1Shadow,
-                new Color(0, 0, 0, 100));
-            spritebatch.DrawString(LetterFont, string.Concat(RecolDecoy3, "-", RecolStore2), RecolDecoyVec2Shadow,
-                new Color(0, 0, 0, 100));
+            // Each shadow string is drawn only at the stage that shows its text, as in the
+            // recollection draw. Positions that were never set stay at the off-screen default of
+            // (1000,1000).
+            if (RecolSeq <= 1)
+                spritebatch.DrawString(LetterFont, string.Concat(RecolNumber1), RecolVecShadow, new Color(0, 0, 0, 100));
+            if (RecolSeq == 2)
+                spritebatch.DrawString(LetterFont, string.Concat(RecolNumber2), RecolVecShadow, new Color(0, 0, 0, 100));
+            if (RecolSeq >= 3)
+            {
+                spritebatch.DrawString(LetterFont, string.Concat(RecolStore1, "-", RecolStore2), RecolVecShadow,
+                    new Color(0, 0, 0, 100));
+                spritebatch.DrawString(LetterFont, string.Concat(RecolStore1, "-", RecolDecoy2), RecolDecoyVec1Shadow,
+                    new Color(0, 0, 0, 100));
+                spritebatch.DrawString(LetterFont, string.Concat(RecolDecoy3, "-", RecolStore2), RecolDecoyVec2Shadow,
+                    new Color(0, 0, 0, 100));
+            }
 
             spritebatch.End();
         }

@@ -597,7 +597,7 @@ namespace SuperKillerHornet
 
                 }
 
-                while (i < HornetAmount - 1);
+                while (i < HornetAmount);
 
             }
             #endregion
@@ -909,7 +909,7 @@ namespace SuperKillerHornet
                 if (Boss1On == true)
                 {
 
-                    if ((Ninja1Pattern[i].Y > 600 || Ninja1Pattern[i].Y > 600 || Ninja1Pattern[i].X > 640 || Ninja1Pattern[i].X < 0))
+                    if ((Ninja1Pattern[i].Y > 600 || Ninja1Pattern[i].Y < 0 || Ninja1Pattern[i].X > 640 || Ninja1Pattern[i].X < 0))
                     {
                         if (BossRec.Y > -50 && BossRec.Y < 480)
                         {
@@ -1866,7 +1866,7 @@ namespace SuperKillerHornet
                 seed++;
                 j++;
             }
-            while (j < SpriteCount);
+            while (j <= SpriteCount);
             j = 0;
 
 
@@ -1876,8 +1876,8 @@ namespace SuperKillerHornet
                 Boss1Pattern[j].X = 620;
                 Boss1Pattern[j].Y = 1000;
 
-                Ninja1Pattern[i].Height = 25;
-                Ninja1Pattern[i].Width = 25;
+                Ninja1Pattern[j].Height = 25;
+                Ninja1Pattern[j].Width = 25;
 
                 seed++;
                 j++;
@@ -2349,7 +2349,7 @@ namespace SuperKillerHornet
                         {
                             Geisha1Health = 100;
                         }
-                        if (GeishaMode == 4)
+                        if (GeishaMode == 5)
                         {
                             Geisha1Health = 200;
                         }

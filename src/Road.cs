@@ -531,8 +531,9 @@ namespace SuperKillerHornet;
     }
 
     /// <summary>
-    /// Fade steps the backdrop alpha down to 0 and then back up. BackGroundSelect goes up by one on
-    /// any call that leaves alpha at 1, which happens once on the way down and once on the way up.
+    /// Fade steps the backdrop alpha down to 0 and then back up to 255, where it stays until
+    /// FadeToggle is set again. BackGroundSelect goes up by one on any call that leaves alpha at 1,
+    /// which happens once on the way down and once on the way up.
     /// </summary>
     public void Fade()
     {
@@ -546,7 +547,7 @@ namespace SuperKillerHornet;
                 FadeToggle = false;
             }
         }
-        if (!FadeToggle)
+        if (!FadeToggle && RoadColor.A < 255)
         {
             RoadColor.A += 1;
         }

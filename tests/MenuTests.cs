@@ -1,6 +1,7 @@
 using System.IO;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 namespace SuperKillerHornet.Tests
@@ -71,6 +72,7 @@ namespace SuperKillerHornet.Tests
                     h.Press(Keys.Down);
                 }
                 Assert.Equal(5, h.Menu.SongTick);
+                Assert.Same(((Audio)GameHarness.Get(h.Game, "AudioInst")).Trial, MediaPlayer.Queue.ActiveSong);
                 h.Frames(1);
                 Assert.True(h.Game.ClassicTrack);
                 h.Frames(15);
@@ -114,7 +116,13 @@ namespace SuperKillerHornet.Tests
                 h.ToMainRow();
                 h.Choose(5);
                 Assert.True(h.Game.ShowExit);
-                h.Frames(4);
+                int alpha = h.Menu.OptionColor1.A;
+                for (int i = 0; i < 20; i++)
+                {
+                    h.Frames(1);
+                    Assert.True(h.Menu.OptionColor1.A >= alpha, "option 1 fades in without wrapping");
+                    alpha = h.Menu.OptionColor1.A;
+                }
                 h.Press(Keys.Escape);
                 Assert.False(h.Game.ShowExit);
                 Assert.Equal(1, h.Menu.MenuTick);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -31,10 +32,18 @@ namespace SuperKillerHornet.Tests
             using (var h = new GameHarness())
             {
                 h.Play();
+                for (int i = 0; i <= h.Oncoming.ShotCount; i++)
+                {
+                    Assert.Equal(h.Oncoming.Oncomingrec.X - 8, h.Oncoming.shootrec3[i].X);
+                }
                 int x = h.Oncoming.PlayerRec.X;
                 h.Frames(5, Keys.Right);
                 Assert.True(h.Oncoming.PlayerRec.X > x);
                 Assert.True(h.Game.PreviousKeyState.IsKeyDown(Keys.Right));
+                int y = h.Oncoming.PlayerRec.Y;
+                GameHarness.Set(h.Game, "currentGamePadState", new GamePadState(new GamePadThumbSticks(new Vector2(0, 1), Vector2.Zero), new GamePadTriggers(), new GamePadButtons(), new GamePadDPad()));
+                typeof(Game1).GetMethod("MainControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Game, null);
+                Assert.True(h.Oncoming.PlayerRec.Y < y, "stick pushed up flies up");
                 h.Frames(1, Keys.Z);
                 Assert.True(h.Game.TapButtonBool);
                 h.Frames(5, Keys.X);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -46,8 +47,11 @@ namespace SuperKillerHornet.Tests
             using (var h = new GameHarness())
             {
                 h.Play(subMode: 2);
+                h.Oncoming.Oncomingrec2 = new Rectangle(-4000, -4000, 10, 10);
+                h.Rival.Ninja1Pattern[5] = h.Oncoming.Oncomingrec2;
+                typeof(Game1).GetMethod("InitialCollisionDetection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Game, new object[] { 0 });
+                Assert.True(h.Game.CollisionDetect, "a ninja shot hits the second ship");
                 int lives = h.Text.IntLives;
-                h.Game.CollisionDetect = true;
                 h.Until(() => h.Text.IntLives == lives - 1, 200);
                 h.Game.CurrentLevel = 3;
                 h.Game.OnSlaughtTimer = 0;
@@ -136,6 +140,15 @@ namespace SuperKillerHornet.Tests
                     Assert.Equal(wave.Level, h.Rival.Level);
                     Assert.True((bool)GameHarness.Get(h.Rival, wave.Flag), "level " + wave.Level + " " + wave.Flag);
                 }
+                h.Game.CurrentLevel = 2;
+                h.Rival.TheTime = 200;
+                h.Frames(1);
+                Assert.Equal(5, h.Rival.GeishaMode);
+                h.Rival.Geisha1On = true;
+                h.Rival.GeishaRec.X = 600;
+                h.Rival.Geisha1Health = 0;
+                h.Frames(1);
+                Assert.Equal(200, h.Rival.Geisha1Health);
             }
         }
 
