@@ -96,25 +96,24 @@ namespace SuperKillerHornet
 			{
 				try
 				{
-					// All deletions share one try block, so the first file that fails to delete
-					// skips every later one in the list. The empty catch hides that, and the
-					// method just returns.
-					storageFolder.DeleteFile("SKH.Save");
-					storageFolder.DeleteFile("SKH2.Save");
-					storageFolder.DeleteFile("SKH3.Save");
-					storageFolder.DeleteFile("SKH4.Save");
-					storageFolder.DeleteFile("SKH5.Save");
+					// A file that was never written is passed over, so it does not stop the
+					// deletions after it.
+					if (storageFolder.FileExists("SKH.Save")) storageFolder.DeleteFile("SKH.Save");
+					if (storageFolder.FileExists("SKH2.Save")) storageFolder.DeleteFile("SKH2.Save");
+					if (storageFolder.FileExists("SKH3.Save")) storageFolder.DeleteFile("SKH3.Save");
+					if (storageFolder.FileExists("SKH4.Save")) storageFolder.DeleteFile("SKH4.Save");
+					if (storageFolder.FileExists("SKH5.Save")) storageFolder.DeleteFile("SKH5.Save");
 					
-					storageFolder.DeleteFile("TimerSKHR.Save");
-					storageFolder.DeleteFile("TimerSKHR2.Save");
-					storageFolder.DeleteFile("TimerSKHR3.Save");
-					storageFolder.DeleteFile("TimerSKHR4.Save");
-					storageFolder.DeleteFile("TimerSKHR5.Save");
+					if (storageFolder.FileExists("TimerSKHR.Save")) storageFolder.DeleteFile("TimerSKHR.Save");
+					if (storageFolder.FileExists("TimerSKHR2.Save")) storageFolder.DeleteFile("TimerSKHR2.Save");
+					if (storageFolder.FileExists("TimerSKHR3.Save")) storageFolder.DeleteFile("TimerSKHR3.Save");
+					if (storageFolder.FileExists("TimerSKHR4.Save")) storageFolder.DeleteFile("TimerSKHR4.Save");
+					if (storageFolder.FileExists("TimerSKHR5.Save")) storageFolder.DeleteFile("TimerSKHR5.Save");
 					
-					storageFolder.DeleteFile("SKHRTrophy.Save");
-					storageFolder.DeleteFile("SKHRTrophy2.Save");
-					storageFolder.DeleteFile("SKHRTrophy3.Save");
-					storageFolder.DeleteFile("SKHRTrophy4.Save");
+					if (storageFolder.FileExists("SKHRTrophy.Save")) storageFolder.DeleteFile("SKHRTrophy.Save");
+					if (storageFolder.FileExists("SKHRTrophy2.Save")) storageFolder.DeleteFile("SKHRTrophy2.Save");
+					if (storageFolder.FileExists("SKHRTrophy3.Save")) storageFolder.DeleteFile("SKHRTrophy3.Save");
+					if (storageFolder.FileExists("SKHRTrophy4.Save")) storageFolder.DeleteFile("SKHRTrophy4.Save");
 				}
 				catch
 				{
@@ -125,7 +124,7 @@ namespace SuperKillerHornet
 		public void OfflineRecSave()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			// CreateFile replaces any existing file, so each save overwrites the old record
 			// instead of appending to it.
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(OfflineRecFileName))
@@ -177,7 +176,7 @@ namespace SuperKillerHornet
 		public void Save()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(High1File))
 			{
 				if (fileStream != null)
@@ -219,7 +218,7 @@ namespace SuperKillerHornet
 		public void Save2()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(High2File))
 			{
 				if (fileStream != null)
@@ -257,7 +256,7 @@ namespace SuperKillerHornet
 		public void Save3()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(High3File))
 			{
 				if (fileStream != null)
@@ -295,7 +294,7 @@ namespace SuperKillerHornet
 		public void Save4()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(High4File))
 			{
 				if (fileStream != null)
@@ -333,7 +332,7 @@ namespace SuperKillerHornet
 		public void Save5()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(High5File))
 			{
 				if (fileStream != null)
@@ -370,7 +369,7 @@ namespace SuperKillerHornet
 		public void TempusSave()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TempusHigh1File))
 			{
 				if (fileStream != null)
@@ -408,7 +407,7 @@ namespace SuperKillerHornet
 		public void TempusSave2()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TempusHigh2File))
 			{
 				if (fileStream != null)
@@ -446,7 +445,7 @@ namespace SuperKillerHornet
 		public void TempusSave3()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TempusHigh3File))
 			{
 				if (fileStream != null)
@@ -484,7 +483,7 @@ namespace SuperKillerHornet
 		public void TempusSave4()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TempusHigh4File))
 			{
 				if (fileStream != null)
@@ -522,7 +521,7 @@ namespace SuperKillerHornet
 		public void TempusSave5()
 		{
 			// Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TempusHigh5File))
 			{
 				if (fileStream != null)
@@ -559,7 +558,7 @@ namespace SuperKillerHornet
 		public void Trophy1Save()
 		{
 			//Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TROPHY1FILENAME))
 			{
 				if (fileStream != null)
@@ -596,7 +595,7 @@ namespace SuperKillerHornet
 		public void Trophy2Save()
 		{
 			//Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TROPHY2FILENAME))
 			{
 				if (fileStream != null)
@@ -633,7 +632,7 @@ namespace SuperKillerHornet
 		public void Trophy3Save()
 		{
 			//Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TROPHY3FILENAME))
 			{
 				if (fileStream != null)
@@ -670,7 +669,7 @@ namespace SuperKillerHornet
 		public void Trophy4Save()
 		{
 			//Save
-			IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
+			using IsolatedStorageFile storageFolder = IsolatedStorageFile.GetUserStoreForDomain();
 			using (IsolatedStorageFileStream fileStream = storageFolder.CreateFile(TROPHY4FILENAME))
 			{
 				if (fileStream != null)
@@ -720,9 +719,9 @@ namespace SuperKillerHornet
 				}
 			}
 			{
-				// This store, the stream and the writer are not wrapped in using. Closing the
-				// writer is the only thing here that closes the stream.
-				IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
+				// The store is released when this block ends. Closing the writer is the only
+				// thing here that closes the stream.
+				using IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
 				FileStream stream
 					= storage.OpenFile(ARCADENAME, FileMode.Create);
 				BinaryWriter writer
@@ -738,11 +737,11 @@ namespace SuperKillerHornet
 		{
 			// The store has to match the application-scoped one used by SaveNameArcade, or the
 			// file written there will not be found here.
-			IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
+			using IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
 		
 			if (storage.FileExists(ARCADENAME))
 			{
-				IsolatedStorageFileStream stream = new IsolatedStorageFileStream(
+				using IsolatedStorageFileStream stream = new IsolatedStorageFileStream(
 					ARCADENAME, FileMode.Open, storage
 				);
 				BinaryReader reader = new BinaryReader(stream);
@@ -764,7 +763,7 @@ namespace SuperKillerHornet
 				}
 			}
 			{
-				IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
+				using IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
 				FileStream stream
 					= storage.OpenFile(BLACKNAME, FileMode.Create);
 				BinaryWriter writer
@@ -776,11 +775,11 @@ namespace SuperKillerHornet
 		
 		public void LoadNameBlack()
 		{
-			IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
+			using IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForApplication();
 		
 			if (storage.FileExists(BLACKNAME))
 			{
-				IsolatedStorageFileStream stream = new IsolatedStorageFileStream(
+				using IsolatedStorageFileStream stream = new IsolatedStorageFileStream(
 					BLACKNAME, FileMode.Open, storage
 				);
 				BinaryReader reader = new BinaryReader(stream);

@@ -35,6 +35,13 @@ namespace SuperKillerHornet.Tests
                 var cleared = new SaveGame();
                 cleared.Load();
                 Assert.Equal(5000, cleared.highScore);
+
+                var other = new WindowsGame4.SaveGame { highScore5 = 7, TempushighScore5 = 8 };
+                other.Save5(); other.TempusSave5();
+                other.Delete();
+                var reset = new WindowsGame4.SaveGame();
+                reset.Load5(); reset.TempusLoad5();
+                Assert.Equal(new[] { 500, 500 }, new[] { reset.highScore5, reset.TempushighScore5 });
             }
         }
     }

@@ -88,25 +88,27 @@ namespace WindowsGame4
             // throws.
             using (var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication())
             {
-                // Every file is deleted inside one try, so the first call that throws ends the
-                // loop. The files after it stay on disk and the empty catch hides the failure.
+                // A file that was never written is passed over, so it does not stop the
+                // deletions after it.
                 try
                 {
                     // The names are written out here rather than read from the fields, so a
-                    // renamed field is not followed here. The fifth score files and the two name
-                    // files are never removed by this method.
-                    storage.DeleteFile("Pester.Save");
-                    storage.DeleteFile("Pester2.Save");
-                    storage.DeleteFile("Pester3.Save");
-                    storage.DeleteFile("Pester4.Save");
-                    storage.DeleteFile("TempusPester.Save");
-                    storage.DeleteFile("TempusPester2.Save");
-                    storage.DeleteFile("TempusPester3.Save");
-                    storage.DeleteFile("TempusPester4.Save");
-                    storage.DeleteFile("Trophy.Save");
-                    storage.DeleteFile("Trophy2.Save");
-                    storage.DeleteFile("Trophy3.Save");
-                    storage.DeleteFile("Trophy4.Save");
+                    // renamed field is not followed here. The two name files are never removed by
+                    // this method.
+                    if (storage.FileExists("Pester.Save")) storage.DeleteFile("Pester.Save");
+                    if (storage.FileExists("Pester2.Save")) storage.DeleteFile("Pester2.Save");
+                    if (storage.FileExists("Pester3.Save")) storage.DeleteFile("Pester3.Save");
+                    if (storage.FileExists("Pester4.Save")) storage.DeleteFile("Pester4.Save");
+                    if (storage.FileExists("Pester5.Save")) storage.DeleteFile("Pester5.Save");
+                    if (storage.FileExists("TempusPester.Save")) storage.DeleteFile("TempusPester.Save");
+                    if (storage.FileExists("TempusPester2.Save")) storage.DeleteFile("TempusPester2.Save");
+                    if (storage.FileExists("TempusPester3.Save")) storage.DeleteFile("TempusPester3.Save");
+                    if (storage.FileExists("TempusPester4.Save")) storage.DeleteFile("TempusPester4.Save");
+                    if (storage.FileExists("TempusPester5.Save")) storage.DeleteFile("TempusPester5.Save");
+                    if (storage.FileExists("Trophy.Save")) storage.DeleteFile("Trophy.Save");
+                    if (storage.FileExists("Trophy2.Save")) storage.DeleteFile("Trophy2.Save");
+                    if (storage.FileExists("Trophy3.Save")) storage.DeleteFile("Trophy3.Save");
+                    if (storage.FileExists("Trophy4.Save")) storage.DeleteFile("Trophy4.Save");
                 }
                 catch { }
             }
@@ -119,7 +121,7 @@ namespace WindowsGame4
         {
             // CreateFile truncates an existing file, so each save replaces the old four bytes
             // instead of adding to them.
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(High1File))
             {
@@ -159,7 +161,7 @@ namespace WindowsGame4
         /// </summary>
         public void Save2()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(High2File))
             {
@@ -194,7 +196,7 @@ namespace WindowsGame4
         /// </summary>
         public void Save3()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(High3File))
             {
@@ -225,7 +227,7 @@ namespace WindowsGame4
 
         public void Save4()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(High4File))
             {
@@ -256,7 +258,7 @@ namespace WindowsGame4
 
         public void Save5()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(High5File))
             {
@@ -288,7 +290,7 @@ namespace WindowsGame4
 
         public void TempusSave()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TempusHigh1File))
             {
@@ -322,7 +324,7 @@ namespace WindowsGame4
         }
         public void TempusSave2()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TempusHigh2File))
             {
@@ -353,7 +355,7 @@ namespace WindowsGame4
 
         public void TempusSave3()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TempusHigh3File))
             {
@@ -384,7 +386,7 @@ namespace WindowsGame4
 
         public void TempusSave4()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TempusHigh4File))
             {
@@ -415,7 +417,7 @@ namespace WindowsGame4
 
         public void TempusSave5()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TempusHigh5File))
             {
@@ -447,7 +449,7 @@ namespace WindowsGame4
 
         public void Trophy1Save()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TROPHY1FILENAME))
             {
@@ -482,7 +484,7 @@ namespace WindowsGame4
         }
         public void Trophy2Save()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TROPHY2FILENAME))
             {
@@ -513,7 +515,7 @@ namespace WindowsGame4
 
         public void Trophy3Save()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TROPHY3FILENAME))
             {
@@ -544,7 +546,7 @@ namespace WindowsGame4
 
         public void Trophy4Save()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             System.IO.IsolatedStorage.IsolatedStorageFileStream file = null;
             using (file = storage.CreateFile(TROPHY4FILENAME))
             {
@@ -581,7 +583,7 @@ namespace WindowsGame4
             {
                 if (storage.FileExists(ARCADENAME)) { storage.DeleteFile(ARCADENAME); }
             }
-            var storage1 = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage1 = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             using (var file = storage1.OpenFile(ARCADENAME, FileMode.Create))
             {
                 // BinaryWriter adds a length prefix before the UTF-8 text, and ReadString in the
@@ -595,16 +597,16 @@ namespace WindowsGame4
         }
 
         /// <summary>
-        /// This method opens the stream without a using block, so an exception thrown by ReadString
-        /// skips the Close below.
+        /// The store and the stream are disposed when the method ends, also when ReadString
+        /// throws.
         /// </summary>
         public void LoadNameArcade()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
 
             if (storage.FileExists(ARCADENAME))
             {
-                var file=new IsolatedStorageFileStream(ARCADENAME, FileMode.Open, storage);
+                using var file=new IsolatedStorageFileStream(ARCADENAME, FileMode.Open, storage);
 
                 var reader = new System.IO.BinaryReader(file);
                 // ReadString expects the length-prefixed format written by SaveNameArcade. A file
@@ -623,7 +625,7 @@ namespace WindowsGame4
             {
                 if (storage.FileExists(BLACKNAME)) { storage.DeleteFile(BLACKNAME); }
             }
-            var storage1 = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage1 = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
             using (var file = storage1.OpenFile(BLACKNAME, FileMode.Create))
             {
                 var writer = new System.IO.BinaryWriter(file);
@@ -638,11 +640,11 @@ namespace WindowsGame4
         /// </summary>
         public void LoadNameBlack()
         {
-            var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
+            using var storage = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
 
             if (storage.FileExists(BLACKNAME))
             {
-                var file = new IsolatedStorageFileStream(BLACKNAME, FileMode.Open, storage);
+                using var file = new IsolatedStorageFileStream(BLACKNAME, FileMode.Open, storage);
 
                 var reader = new System.IO.BinaryReader(file);
                 HighNameBlack = reader.ReadString();
