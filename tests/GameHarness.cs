@@ -85,6 +85,12 @@ namespace SuperKillerHornet.Tests
             Field(target, name).SetValue(target, value);
         }
 
+        /// <summary>Calls one of the target's own methods, private ones too.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
         private static FieldInfo Field(object target, string name)
         {
             return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -42,7 +41,7 @@ namespace SuperKillerHornet.Tests
                 Assert.True(h.Game.PreviousKeyState.IsKeyDown(Keys.Right));
                 int y = h.Oncoming.PlayerRec.Y;
                 GameHarness.Set(h.Game, "currentGamePadState", new GamePadState(new GamePadThumbSticks(new Vector2(0, 1), Vector2.Zero), new GamePadTriggers(), new GamePadButtons(), new GamePadDPad()));
-                typeof(Game1).GetMethod("MainControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Game, null);
+                GameHarness.Call(h.Game, "MainControls");
                 Assert.True(h.Oncoming.PlayerRec.Y < y, "stick pushed up flies up");
                 h.Frames(1, Keys.Z);
                 Assert.True(h.Game.TapButtonBool);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -49,7 +48,7 @@ namespace SuperKillerHornet.Tests
                 h.Play(subMode: 2);
                 h.Oncoming.Oncomingrec2 = new Rectangle(-4000, -4000, 10, 10);
                 h.Rival.Ninja1Pattern[5] = h.Oncoming.Oncomingrec2;
-                typeof(Game1).GetMethod("InitialCollisionDetection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Game, new object[] { 0 });
+                GameHarness.Call(h.Game, "InitialCollisionDetection", 0);
                 Assert.True(h.Game.CollisionDetect, "a ninja shot hits the second ship");
                 int lives = h.Text.IntLives;
                 h.Until(() => h.Text.IntLives == lives - 1, 200);
