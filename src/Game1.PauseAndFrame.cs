@@ -46,7 +46,7 @@ namespace SuperKillerHornet
             // drawn this frame.
             if (Pause == false)
             {
-                LoadEnemy(gameTime);
+                DrawMenuOrLevel(gameTime);
             }
 
             if (Pause && GameOver == false)
@@ -110,7 +110,7 @@ namespace SuperKillerHornet
             // This must stay last, so every edge test above compares against the previous frame.
             PreviousKeyState2 = key;
         }
-        void LoadEnemy(GameTime gameTime)
+        void DrawMenuOrLevel(GameTime gameTime)
         {
             if (MenuOn)
             {

@@ -519,7 +519,7 @@ namespace SuperKillerHornet
         {
         }
 
-        protected void OldDraw(GameTime gameTime)
+        protected void DrawFrame(GameTime gameTime)
         {
 
 
@@ -831,7 +831,7 @@ namespace SuperKillerHornet
             GraphicsDevice.SetRenderTarget(renderTarget);
             GraphicsDevice.Clear(Color.Black);
 
-            OldDraw(gameTime);
+            DrawFrame(gameTime);
 
             GraphicsDevice.SetRenderTarget(null);
 
