@@ -374,7 +374,7 @@ public partial class Game1 : Game
         if (RestartLevel == 2)
         {
             Roadinst.CurretPositionTick = 3800f;
-            Roadinst.CloudColor.A = (byte)40;
+            Roadinst.CloudColor.A = 40;
         }
         if (RestartLevel == 3)
         {
@@ -384,7 +384,7 @@ public partial class Game1 : Game
         if (RestartLevel == 4)
         {
             Roadinst.CurretPositionTick = 9260f;
-            Roadinst.CloudColor.A = (byte)0;
+            Roadinst.CloudColor.A = 0;
         }
         if (RestartLevel == 5)
         {
@@ -500,8 +500,8 @@ public partial class Game1 : Game
         }
         while (num2 < 99);
         CollisionDetect = false;
-        Rivalinst.BossColor.A = (byte)0;
-        Rivalinst.BossColor2.A = (byte)0;
+        Rivalinst.BossColor.A = 0;
+        Rivalinst.BossColor2.A = 0;
         // The high score has to be copied into its mode and slot field before the Save calls below
         // write it out.
         if (GameMode == 1)

@@ -211,7 +211,7 @@ namespace SuperKillerHornet
                             }
 
                             RivalBatch.Begin();
-                            BossFireRec.Y = (int)Rivalinst.BossRec.Y;
+                            BossFireRec.Y = Rivalinst.BossRec.Y;
                             BossFireRec.Height = Rivalinst.BossRec.Height;
                             BossFireRec.X = 60;
                             RivalBatch.Draw(BossFire, BossFireRec, BossFireSource, Color.White);

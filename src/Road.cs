@@ -360,7 +360,7 @@ namespace SuperKillerHornet;
         }
         if (CurretPositionTick < 550f)
         {
-            CloudColor.A = (byte)255;
+            CloudColor.A = 255;
             CloudColor.R =  164;
             CloudColor.G =  50;
             CloudColor.B =  0;

@@ -451,13 +451,13 @@ namespace SuperKillerHornet
 		    // back to white above that.
 		    if(IntTimer<50) 
 			{
-					TimerColor.B=(byte)0;
-					TimerColor.G=(byte)106;
+					TimerColor.B=0;
+					TimerColor.G=106;
 			}
 			else
 			{						
-					TimerColor.B=(byte)255;
-					TimerColor.G=(byte)255;
+					TimerColor.B=255;
+					TimerColor.G=255;
 			}
 			TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			StrTimer=IntTimer.ToString();
