@@ -98,22 +98,22 @@ namespace SuperKillerHornet
 				{
 					// A file that was never written is passed over, so it does not stop the
 					// deletions after it.
-					if (storageFolder.FileExists("SKH.Save")) storageFolder.DeleteFile("SKH.Save");
-					if (storageFolder.FileExists("SKH2.Save")) storageFolder.DeleteFile("SKH2.Save");
-					if (storageFolder.FileExists("SKH3.Save")) storageFolder.DeleteFile("SKH3.Save");
-					if (storageFolder.FileExists("SKH4.Save")) storageFolder.DeleteFile("SKH4.Save");
-					if (storageFolder.FileExists("SKH5.Save")) storageFolder.DeleteFile("SKH5.Save");
+					if (storageFolder.FileExists(High1File)) storageFolder.DeleteFile(High1File);
+					if (storageFolder.FileExists(High2File)) storageFolder.DeleteFile(High2File);
+					if (storageFolder.FileExists(High3File)) storageFolder.DeleteFile(High3File);
+					if (storageFolder.FileExists(High4File)) storageFolder.DeleteFile(High4File);
+					if (storageFolder.FileExists(High5File)) storageFolder.DeleteFile(High5File);
 					
-					if (storageFolder.FileExists("TimerSKHR.Save")) storageFolder.DeleteFile("TimerSKHR.Save");
-					if (storageFolder.FileExists("TimerSKHR2.Save")) storageFolder.DeleteFile("TimerSKHR2.Save");
-					if (storageFolder.FileExists("TimerSKHR3.Save")) storageFolder.DeleteFile("TimerSKHR3.Save");
-					if (storageFolder.FileExists("TimerSKHR4.Save")) storageFolder.DeleteFile("TimerSKHR4.Save");
-					if (storageFolder.FileExists("TimerSKHR5.Save")) storageFolder.DeleteFile("TimerSKHR5.Save");
+					if (storageFolder.FileExists(TempusHigh1File)) storageFolder.DeleteFile(TempusHigh1File);
+					if (storageFolder.FileExists(TempusHigh2File)) storageFolder.DeleteFile(TempusHigh2File);
+					if (storageFolder.FileExists(TempusHigh3File)) storageFolder.DeleteFile(TempusHigh3File);
+					if (storageFolder.FileExists(TempusHigh4File)) storageFolder.DeleteFile(TempusHigh4File);
+					if (storageFolder.FileExists(TempusHigh5File)) storageFolder.DeleteFile(TempusHigh5File);
 					
-					if (storageFolder.FileExists("SKHRTrophy.Save")) storageFolder.DeleteFile("SKHRTrophy.Save");
-					if (storageFolder.FileExists("SKHRTrophy2.Save")) storageFolder.DeleteFile("SKHRTrophy2.Save");
-					if (storageFolder.FileExists("SKHRTrophy3.Save")) storageFolder.DeleteFile("SKHRTrophy3.Save");
-					if (storageFolder.FileExists("SKHRTrophy4.Save")) storageFolder.DeleteFile("SKHRTrophy4.Save");
+					if (storageFolder.FileExists(TROPHY1FILENAME)) storageFolder.DeleteFile(TROPHY1FILENAME);
+					if (storageFolder.FileExists(TROPHY2FILENAME)) storageFolder.DeleteFile(TROPHY2FILENAME);
+					if (storageFolder.FileExists(TROPHY3FILENAME)) storageFolder.DeleteFile(TROPHY3FILENAME);
+					if (storageFolder.FileExists(TROPHY4FILENAME)) storageFolder.DeleteFile(TROPHY4FILENAME);
 				}
 				catch
 				{

@@ -92,23 +92,21 @@ namespace WindowsGame4
                 // deletions after it.
                 try
                 {
-                    // The names are written out here rather than read from the fields, so a
-                    // renamed field is not followed here. The two name files are never removed by
-                    // this method.
-                    if (storage.FileExists("Pester.Save")) storage.DeleteFile("Pester.Save");
-                    if (storage.FileExists("Pester2.Save")) storage.DeleteFile("Pester2.Save");
-                    if (storage.FileExists("Pester3.Save")) storage.DeleteFile("Pester3.Save");
-                    if (storage.FileExists("Pester4.Save")) storage.DeleteFile("Pester4.Save");
-                    if (storage.FileExists("Pester5.Save")) storage.DeleteFile("Pester5.Save");
-                    if (storage.FileExists("TempusPester.Save")) storage.DeleteFile("TempusPester.Save");
-                    if (storage.FileExists("TempusPester2.Save")) storage.DeleteFile("TempusPester2.Save");
-                    if (storage.FileExists("TempusPester3.Save")) storage.DeleteFile("TempusPester3.Save");
-                    if (storage.FileExists("TempusPester4.Save")) storage.DeleteFile("TempusPester4.Save");
-                    if (storage.FileExists("TempusPester5.Save")) storage.DeleteFile("TempusPester5.Save");
-                    if (storage.FileExists("Trophy.Save")) storage.DeleteFile("Trophy.Save");
-                    if (storage.FileExists("Trophy2.Save")) storage.DeleteFile("Trophy2.Save");
-                    if (storage.FileExists("Trophy3.Save")) storage.DeleteFile("Trophy3.Save");
-                    if (storage.FileExists("Trophy4.Save")) storage.DeleteFile("Trophy4.Save");
+                    // The two name files are never removed by this method.
+                    if (storage.FileExists(High1File)) storage.DeleteFile(High1File);
+                    if (storage.FileExists(High2File)) storage.DeleteFile(High2File);
+                    if (storage.FileExists(High3File)) storage.DeleteFile(High3File);
+                    if (storage.FileExists(High4File)) storage.DeleteFile(High4File);
+                    if (storage.FileExists(High5File)) storage.DeleteFile(High5File);
+                    if (storage.FileExists(TempusHigh1File)) storage.DeleteFile(TempusHigh1File);
+                    if (storage.FileExists(TempusHigh2File)) storage.DeleteFile(TempusHigh2File);
+                    if (storage.FileExists(TempusHigh3File)) storage.DeleteFile(TempusHigh3File);
+                    if (storage.FileExists(TempusHigh4File)) storage.DeleteFile(TempusHigh4File);
+                    if (storage.FileExists(TempusHigh5File)) storage.DeleteFile(TempusHigh5File);
+                    if (storage.FileExists(TROPHY1FILENAME)) storage.DeleteFile(TROPHY1FILENAME);
+                    if (storage.FileExists(TROPHY2FILENAME)) storage.DeleteFile(TROPHY2FILENAME);
+                    if (storage.FileExists(TROPHY3FILENAME)) storage.DeleteFile(TROPHY3FILENAME);
+                    if (storage.FileExists(TROPHY4FILENAME)) storage.DeleteFile(TROPHY4FILENAME);
                 }
                 catch { }
             }
