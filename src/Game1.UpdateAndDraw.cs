@@ -796,8 +796,6 @@ namespace SuperKillerHornet
 
                 if (TaskRequestReceipts != null && TaskRequestReceipts.Exception == null && !TaskRequestReceipts.IsCanceled && TaskRequestReceipts.IsCompleted && TaskRequestReceipts.Result != null)
                 {
-                    var position = new Vector2(1120, 300);
-
                     for (int i = 0; i < TaskRequestReceipts.Result.Count; i++)
                     {
                         var receipt = TaskRequestReceipts.Result[i];
@@ -808,7 +806,6 @@ namespace SuperKillerHornet
 
                         ShowTheTrial = false;
                         TrialSwitch = false;
-                        position += new Vector2(0, 20);
                         SaveGameInst.OfflineRecInt = 1;
                         SaveGameInst.OfflineRecSave();
                     }

@@ -1951,10 +1951,8 @@ namespace SuperKillerHornet
         /// </summary>
         public int randomiser(int t, int e, int p)
         {
-            int number;
             Random generator = new Random(p);
-            number = generator.Next(t, e);
-            return number;
+            return generator.Next(t, e);
         }
 
         public void ShowWarning(SpriteBatch RivalBatch, GameTime gameTime)
